@@ -29,6 +29,7 @@ namespace client
         private void InitializeComponent()
         {
             this.ok_button = new System.Windows.Forms.Button();
+            this.cancel_button = new System.Windows.Forms.Button();
             this.world_x = new System.Windows.Forms.NumericUpDown();
             this.world_y = new System.Windows.Forms.NumericUpDown();
             this.l_rate = new System.Windows.Forms.NumericUpDown();
@@ -117,13 +118,23 @@ namespace client
             // 
             // ok_button
             // 
-            this.ok_button.Location = new System.Drawing.Point(73, 208);
+            this.ok_button.Location = new System.Drawing.Point(34, 208);
             this.ok_button.Name = "ok_button";
             this.ok_button.Size = new System.Drawing.Size(61, 28);
             this.ok_button.TabIndex = 0;
             this.ok_button.Text = "OK";
             this.ok_button.UseVisualStyleBackColor = true;
             this.ok_button.Click += new System.EventHandler(this.ok_button_Click);
+            // 
+            // cancel_button
+            // 
+            this.cancel_button.Location = new System.Drawing.Point(106, 208);
+            this.cancel_button.Name = "cancel_button";
+            this.cancel_button.Size = new System.Drawing.Size(61, 28);
+            this.cancel_button.TabIndex = 8;
+            this.cancel_button.Text = "Cancel";
+            this.cancel_button.UseVisualStyleBackColor = true;
+            this.cancel_button.Click += new System.EventHandler(this.cancel_button_Click);
             // 
             // world_x
             // 
@@ -283,6 +294,7 @@ namespace client
             // settings
             // 
             this.AcceptButton = this.ok_button;
+            this.CancelButton = this.cancel_button;
             this.AccessibleRole = System.Windows.Forms.AccessibleRole.Dialog;
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
@@ -296,6 +308,7 @@ namespace client
             this.Controls.Add(this.world_y);
             this.Controls.Add(this.world_x);
             this.Controls.Add(this.ok_button);
+            this.Controls.Add(this.cancel_button);
             this.Controls.Add(label6);
             this.Controls.Add(label5);
             this.Controls.Add(label4);
@@ -325,6 +338,7 @@ namespace client
         #endregion
 
         private System.Windows.Forms.Button ok_button;
+        private System.Windows.Forms.Button cancel_button;
         private System.Windows.Forms.NumericUpDown world_x;
         private System.Windows.Forms.NumericUpDown world_y;
         private System.Windows.Forms.NumericUpDown l_rate;
