@@ -45,8 +45,6 @@ namespace client
             this.map.Location = new System.Drawing.Point(12, 12);
             this.map.Name = "map";
             this.map.Size = new System.Drawing.Size(600, 600);
-            this.map.TabIndex = 0;
-            this.map.TabStop = false;
             this.map.Paint += new System.Windows.Forms.PaintEventHandler(this.map_Paint);
             this.map.MouseClick += new System.Windows.Forms.MouseEventHandler(this.map_MouseClick);
             // 
@@ -55,9 +53,7 @@ namespace client
             this.round_button.Location = new System.Drawing.Point(624, 12);
             this.round_button.Name = "round_button";
             this.round_button.Size = new System.Drawing.Size(75, 28);
-            this.round_button.TabIndex = 1;
             this.round_button.Text = "round";
-            this.round_button.UseVisualStyleBackColor = true;
             this.round_button.Click += new System.EventHandler(this.round_button_Click);
             // 
             // timer_button
@@ -65,9 +61,7 @@ namespace client
             this.timer_button.Location = new System.Drawing.Point(705, 12);
             this.timer_button.Name = "timer_button";
             this.timer_button.Size = new System.Drawing.Size(75, 28);
-            this.timer_button.TabIndex = 2;
             this.timer_button.Text = "start";
-            this.timer_button.UseVisualStyleBackColor = true;
             this.timer_button.Click += new System.EventHandler(this.timer_button_Click);
             // 
             // learn_button
@@ -75,9 +69,7 @@ namespace client
             this.learn_button.Location = new System.Drawing.Point(786, 12);
             this.learn_button.Name = "learn_button";
             this.learn_button.Size = new System.Drawing.Size(75, 28);
-            this.learn_button.TabIndex = 3;
             this.learn_button.Text = "learn";
-            this.learn_button.UseVisualStyleBackColor = true;
             this.learn_button.Click += new System.EventHandler(this.learn_button_Click);
             // 
             // test_button
@@ -85,9 +77,7 @@ namespace client
             this.test_button.Location = new System.Drawing.Point(867, 12);
             this.test_button.Name = "test_button";
             this.test_button.Size = new System.Drawing.Size(75, 28);
-            this.test_button.TabIndex = 4;
             this.test_button.Text = "test";
-            this.test_button.UseVisualStyleBackColor = true;
             this.test_button.Click += new System.EventHandler(this.test_button_Click);
             // 
             // statistics_label
@@ -95,7 +85,6 @@ namespace client
             this.statistics_label.AutoSize = true;
             this.statistics_label.Location = new System.Drawing.Point(624, 52);
             this.statistics_label.Name = "statistics_label";
-            this.statistics_label.TabIndex = 5;
             // 
             // creatures_list
             // 
@@ -103,7 +92,6 @@ namespace client
             this.creatures_list.Location = new System.Drawing.Point(624, 212);
             this.creatures_list.Name = "creatures_list";
             this.creatures_list.Size = new System.Drawing.Size(480, 400);
-            this.creatures_list.TabIndex = 6;
             // 
             // timer
             // 

@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace client
@@ -38,11 +39,7 @@ namespace client
         {
             Statistics s = new Statistics();
             World.GetStatistics(ref s);
-            statistics_label.Text = string.Format("round: {0}\npopulation: {1}\nalive animals: {2}\ndead animals: {3}\n" +
-                "oldest animal's age: {4}\nbest animal's age: {5}\nborn animals: {6}\ncreated animals: {7}\n" +
-                "youngest animal's age: {8}\naverage animal's age: {9}", s.round, s.population, s.alive_animals,
-                s.dead_animals, s.oldest_animals_age, s.best_animal_age, s.born_animals, s.created_animals,
-                s.youngest_animals_age, s.average_animals_age);
+            statistics_label.Text = string.Join("\n", typeof(Statistics).GetFields().Select(f => f.Name + ": " + f.GetValue(s)));
         }
 
         private void map_Paint(object sender, PaintEventArgs e)

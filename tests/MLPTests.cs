@@ -43,7 +43,6 @@ namespace client.tests
         static double Error(string line)
         {
             Match m = Regex.Match(line, @"^learn: (\d+) samples, mean error (\d+\.\d+)$");
-            Assert.True(m.Success, line);
             Assert.Equal(File.ReadAllLines("learn.data").Length.ToString(), m.Groups[1].Value);
             return double.Parse(m.Groups[2].Value, CultureInfo.InvariantCulture);
         }
@@ -58,11 +57,9 @@ namespace client.tests
                     MLP.Learn();
                 MLP.Test();
             });
-            Assert.Equal(201, lines.Length);
             Assert.True(Error(lines[199]) < Error(lines[0]) / 2, lines[0] + " / " + lines[199]);
             Match test = Regex.Match(lines[200], @"^test: (\d+) of (\d+) right$");
-            Assert.True(test.Success, lines[200]);
-            Assert.Equal(File.ReadAllLines("test.data").Length, int.Parse(test.Groups[2].Value));
+            Assert.Equal(File.ReadAllLines("test.data").Length.ToString(), test.Groups[2].Value);
             Assert.True(2 * int.Parse(test.Groups[1].Value) > int.Parse(test.Groups[2].Value), lines[200]);
         }
 

@@ -12,9 +12,8 @@ namespace client.tests
         class Seen { public int x, y; public AnimalProp p; public bool Living => p.isPlant == 0 && p.isDead == 0; }
 
         /// <summary>
-        /// Every creature by its ID, read cell by cell as the main window reads them; on the way,
-        /// each cell's content must be the size that GetAnimalsCount gives, and no impassable cell
-        /// may hold a creature.
+        /// Every creature by its ID, read cell by cell; each cell's content must be the size that
+        /// GetAnimalsCount gives, and no impassable cell may hold a creature.
         /// </summary>
         static Dictionary<uint, Seen> Census()
         {
@@ -57,9 +56,7 @@ namespace client.tests
                          new[] { s.round, s.population, s.alive_animals, s.dead_animals, s.created_animals, s.born_animals });
         }
 
-        /// <summary>
-        /// Runs rounds, handing each check the creatures before and after the round.
-        /// </summary>
+        /// <summary>Runs rounds, handing each check the creatures before and after the round.</summary>
         static void Rounds(int rounds, Action<Dictionary<uint, Seen>, Dictionary<uint, Seen>> check)
         {
             for (var before = Census(); rounds-- > 0; )
@@ -80,17 +77,13 @@ namespace client.tests
             {
                 Statistics s = Stats();
                 var living = after.Values.Where(c => c.Living).Select(c => c.p.age).ToList();
-                Assert.Equal(was.round + 1, s.round);
-                Assert.Equal((uint)after.Count, s.population);
-                Assert.Equal(living.Count, (int)s.alive_animals);
-                Assert.Equal(after.Values.Count(c => c.p.isDead != 0), (int)s.dead_animals);
-                Assert.Equal(living.DefaultIfEmpty().Max(), s.oldest_animals_age);
-                Assert.Equal(living.DefaultIfEmpty().Min(), s.youngest_animals_age);
-                Assert.Equal(living.Count == 0 ? 0 : (uint)living.Average(a => a), s.average_animals_age);
-                Assert.True(s.best_animal_age >= Math.Max(was.best_animal_age, s.oldest_animals_age), "best");
+                var ages = living.DefaultIfEmpty();
+                Assert.Equal(new[] { was.round + 1, (uint)after.Count, (uint)living.Count, (uint)after.Values.Count(c => c.p.isDead != 0), ages.Max(), ages.Min(), (uint)ages.Average(a => a) },
+                             new[] { s.round, s.population, s.alive_animals, s.dead_animals, s.oldest_animals_age, s.youngest_animals_age, s.average_animals_age });
+                Assert.True(s.best_animal_age >= Math.Max(was.best_animal_age, s.oldest_animals_age));
                 // An animal can be killed and eaten in the round it was born: it is counted, but not seen.
                 var born = after.Values.Where(c => c.p.isPlant == 0 && !before.ContainsKey(c.p.ID)).ToList();
-                Assert.True(born.All(c => c.p.age == 0), "born");
+                Assert.True(born.All(c => c.p.age == 0));
                 Assert.InRange(born.Count, 0, (int)(s.born_animals + s.created_animals - was.born_animals - was.created_animals));
                 Assert.Contains(s.created_animals - was.created_animals, new uint[] { 0, 80 });
                 foreach (Seen b in before.Values.Where(c => c.p.isPlant == 0))
@@ -121,33 +114,26 @@ namespace client.tests
                 {
                     if (!before.TryGetValue(a.p.ID, out Seen b) || b.p.isDead != 0 || a.p.age == b.p.age || a.p.power == 0)
                         continue;   // only what acted in this round
-                    int power = b.p.power + (a.p.isPlant != 0 ? 1 : -1);
-                    var gone = before.Values.Where(c => !after.ContainsKey(c.p.ID) && Distance(a, c) == 1);
-                    var born = after.Values.Where(c => !before.ContainsKey(c.p.ID) && c.p.isPlant == a.p.isPlant && c.p.armor == a.p.armor
-                                                  && Math.Max(Math.Abs(c.x - a.x), Math.Abs(c.y - a.y)) <= (a.p.isPlant != 0 ? 1 : 3));
-                    seen.Add(a.p.isPlant + " " + a.p.last_action);
-                    Assert.InRange(Distance(a, b), 0, a.p.last_action == Actions.walk_forward || a.p.last_action == Actions.walk_backward ? 1 : 0);
-                    if (Distance(a, b) == 1)
-                        seen.Add("moved");
-                    // What was eaten, or the child, may also be gone by the end of the round, and then is not seen.
-                    if (a.p.last_action == Actions.eat && a.p.power > power)
-                    {
-                        if (gone.Any())
-                            seen.Add("ate");
-                    }
-                    else if (a.p.last_action == Actions.make_child && a.p.power != Math.Min(power, 255))
+                    Actions act = a.p.last_action;
+                    int power = b.p.power + (a.p.isPlant != 0 ? 1 : -1), moved = Distance(a, b);
+                    seen.Add(a.p.isPlant + " " + act);
+                    Assert.InRange(moved, 0, act == Actions.walk_forward || act == Actions.walk_backward ? 1 : 0);
+                    seen.Add(moved == 1 ? "moved" : "");
+                    // What was eaten, or the child, may be gone again by the end of the round, and then is not seen.
+                    if (act == Actions.eat && a.p.power > power)
+                        seen.Add(before.Values.Any(c => !after.ContainsKey(c.p.ID) && Distance(a, c) == 1) ? "ate" : "");
+                    else if (act == Actions.make_child && a.p.power != Math.Min(power, 255))
                     {
                         Assert.Equal(power - power / 2, a.p.power);
-                        if (born.Any(c => c.p.power == power / 2))
-                            seen.Add("born");
+                        seen.Add(after.Values.Any(c => !before.ContainsKey(c.p.ID) && c.p.isPlant == a.p.isPlant && c.p.armor == a.p.armor && c.p.power == power / 2
+                                                  && Math.Max(Math.Abs(c.x - a.x), Math.Abs(c.y - a.y)) <= (a.p.isPlant != 0 ? 1 : 3)) ? "born" : "");
                     }
                     else
                         Assert.Equal(Math.Min(power, 255), a.p.power);
                 }
                 // An animal killed with power left lies before one that attacked it.
-                foreach (Seen v in after.Values.Where(c => c.p.isDead != 0 && c.p.power > 0 && before.ContainsKey(c.p.ID) && before[c.p.ID].p.isDead == 0))
-                    if (after.Values.Any(k => k.p.last_action == Actions.attack && k.p.attack > v.p.armor && Distance(k, v) == 1))
-                        seen.Add("killed");
+                foreach (Seen v in after.Values.Where(c => c.p.isDead != 0 && c.p.power > 0 && before.ContainsKey(c.p.ID) && before[c.p.ID].Living))
+                    seen.Add(after.Values.Any(k => k.p.last_action == Actions.attack && k.p.attack > v.p.armor && Distance(k, v) == 1) ? "killed" : "");
             });
             foreach (string effect in Enum.GetNames(typeof(Actions)).Take(8).Select(a => "0 " + a).Concat(new[] { "1 wait", "1 make_child", "moved", "ate", "born", "killed" }))
                 Assert.Contains(effect, seen);
