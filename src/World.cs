@@ -38,8 +38,6 @@ namespace client
 
         static private IntPtr world;
 
-        static World() { }
-
         /// <summary>
         /// Calling Init again replaces the handle without deleting the previous world.
         /// </summary>
