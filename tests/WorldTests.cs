@@ -135,7 +135,7 @@ namespace client.tests
                 foreach (Seen v in after.Values.Where(c => c.p.isDead != 0 && c.p.power > 0 && before.ContainsKey(c.p.ID) && before[c.p.ID].Living))
                     seen.Add(after.Values.Any(k => k.p.last_action == Actions.attack && k.p.attack > v.p.armor && Distance(k, v) == 1) ? "killed" : "");
             });
-            foreach (string effect in Enum.GetNames(typeof(Actions)).Take(8).Select(a => "0 " + a).Concat(new[] { "1 wait", "1 make_child", "moved", "ate", "born", "killed" }))
+            foreach (string effect in Enum.GetNames(typeof(Actions)).Take((int)Actions.COUNT_OF_ACTIONS).Select(a => "0 " + a).Concat(new[] { "1 wait", "1 make_child", "moved", "ate", "born", "killed" }))
                 Assert.Contains(effect, seen);
         }
     }
